@@ -365,6 +365,109 @@ namespace torneTec.Common.xDeskControlsOptions {
     }
 
     /// <summary>
+    /// Managed events of the IDsVSCOptionChangedEvents source interface, one for each callback.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(IDsVSCOptionChangedEvents), typeof(IDsVSCOptionChangedEvents_EventProvider))]
+    public interface IDsVSCOptionChangedEvents_Event {
+
+        /// <summary>
+        /// Raised when the ShowChoiceList option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler OnShowChoiceListOptionChanged;
+
+        /// <summary>
+        /// Raised when the UseDisplayIdentifier option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler OnUseDisplayIdentifierOptionChanged;
+
+        /// <summary>
+        /// Raised when the HierarchyViewMode option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler OnHierarchyViewModeOptionChanged;
+
+        /// <summary>
+        /// Raised when the DisplayAllVariablesInRoot option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler OnDisplayAllVariablesInRootOptionChanged;
+
+        /// <summary>
+        /// Raised when the DisplayAllVariablesInBlockGroup option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler OnDisplayAllVariablesInBlockGroupOptionChanged;
+
+        /// <summary>
+        /// Raised when the EnableAlternateRowColors option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler OnEnableAlternateRowColorsOptionChanged;
+
+        /// <summary>
+        /// Raised when the RowColorStandard option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler OnRowColorStandardOptionChanged;
+
+        /// <summary>
+        /// Raised when the RowColorAlternate option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler OnRowColorAlternateOptionChanged;
+
+        /// <summary>
+        /// Raised when the EnableDoubleBuffering option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler OnEnableDoubleBufferingOptionChanged;
+
+        /// <summary>
+        /// Raised when the VariableCheckHandling option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler OnVariableCheckHandlingOptionChanged;
+
+        /// <summary>
+        /// Raised when the BlockGroupSortOrder option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler OnBlockGroupSortOrderOptionChanged;
+
+        /// <summary>
+        /// Raised when the VariableHighlighting option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler OnVariableHighlightingOptionChanged;
+
+        /// <summary>
+        /// Raised when the BlockGroupHighlighting option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler OnBlockGroupHighlightingOptionChanged;
+
+        /// <summary>
+        /// Raised when the EnableCheckBoxes option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler OnEnableCheckBoxesOptionChanged;
+
+        /// <summary>
+        /// Raised when the TextColor option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler OnTextColorOptionChanged;
+
+        /// <summary>
+        /// Raised when the FilterTextColor option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler OnFilterTextColorOptionChanged;
+
+        /// <summary>
+        /// Raised when the MultiSelection option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler OnMultiSelectionOptionChanged;
+
+        /// <summary>
+        /// Raised when the EnableConnectionStateColumn option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler OnEnableConnectionStateColumnOptionChanged;
+
+        /// <summary>
+        /// Raised when the CaseSensitiveSearch option changes.
+        /// </summary>
+        event IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler OnCaseSensitiveSearchOptionChanged;
+    }
+
+    /// <summary>
     /// VSCOptions interface.
     /// </summary>
     [ComImport]
@@ -390,6 +493,15 @@ namespace torneTec.Common.xDeskControlsOptions {
     }
 
     /// <summary>
+    /// VSCOptions coclass interface.
+    /// </summary>
+    [ComImport]
+    [Guid("C7EEC8C5-3C8C-4765-B536-A94A893D452C")]
+    [CoClass(typeof(VSCOptionsClass))]
+    public interface VSCOptions : IDsVSCOptions, IDsVSCOptionChangedEvents_Event {
+    }
+
+    /// <summary>
     /// VSCOptionsOverride interface.
     /// </summary>
     [ComImport]
@@ -412,6 +524,15 @@ namespace torneTec.Common.xDeskControlsOptions {
         [DispId(1610743847)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         new void Deserialize([MarshalAs(UnmanagedType.Interface)] torneTec.Common.Serialization.IDSSerialize Stream);
+    }
+
+    /// <summary>
+    /// VSCOptionsOverride coclass interface.
+    /// </summary>
+    [ComImport]
+    [Guid("690DC065-F08E-4B5A-8CE7-E14D1D112F97")]
+    [CoClass(typeof(VSCOptionsOverrideClass))]
+    public interface VSCOptionsOverride : IDsVSCOptionsOverride, IDsVSCOptionChangedEvents_Event {
     }
 
     #endregion Interfaces
@@ -448,6 +569,44 @@ namespace torneTec.Common.xDeskControlsOptions {
         [DispId(1610743847)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void Deserialize([MarshalAs(UnmanagedType.Interface)] torneTec.Common.Serialization.IDSSerialize Stream);
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler OnShowChoiceListOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler OnUseDisplayIdentifierOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler OnHierarchyViewModeOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler OnDisplayAllVariablesInRootOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler OnDisplayAllVariablesInBlockGroupOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler OnEnableAlternateRowColorsOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler OnRowColorStandardOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler OnRowColorAlternateOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler OnEnableDoubleBufferingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler OnVariableCheckHandlingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler OnBlockGroupSortOrderOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler OnVariableHighlightingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler OnBlockGroupHighlightingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler OnEnableCheckBoxesOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler OnTextColorOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler OnFilterTextColorOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler OnMultiSelectionOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler OnEnableConnectionStateColumnOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler OnCaseSensitiveSearchOptionChanged;
     }
 
     /// <summary>
@@ -478,6 +637,44 @@ namespace torneTec.Common.xDeskControlsOptions {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(1610743847)]
         public virtual extern void Deserialize([MarshalAs(UnmanagedType.Interface)] torneTec.Common.Serialization.IDSSerialize Stream);
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler OnShowChoiceListOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler OnUseDisplayIdentifierOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler OnHierarchyViewModeOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler OnDisplayAllVariablesInRootOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler OnDisplayAllVariablesInBlockGroupOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler OnEnableAlternateRowColorsOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler OnRowColorStandardOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler OnRowColorAlternateOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler OnEnableDoubleBufferingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler OnVariableCheckHandlingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler OnBlockGroupSortOrderOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler OnVariableHighlightingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler OnBlockGroupHighlightingOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler OnEnableCheckBoxesOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler OnTextColorOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler OnFilterTextColorOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler OnMultiSelectionOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler OnEnableConnectionStateColumnOptionChanged;
+
+        public virtual extern event IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler OnCaseSensitiveSearchOptionChanged;
     }
     #endregion Co-Classes
 }
