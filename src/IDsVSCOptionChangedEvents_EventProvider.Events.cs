@@ -5,11 +5,20 @@ namespace torneTec.Common.xDeskControlsOptions
     internal sealed partial class IDsVSCOptionChangedEvents_EventProvider
     {
         /// <summary>
-        /// Unadvises every listed sink by its cookie and releases the connection point. It runs
-        /// under the same lock as add and remove, and as cleanup that may also run as a finalizer
-        /// it lets no exception escape.
+        /// A provider that is collected without Dispose ends its connections here, so the source
+        /// no longer calls the sinks of a provider that is gone.
         /// </summary>
-        public void Finalize()
+        ~IDsVSCOptionChangedEvents_EventProvider()
+        {
+            this.UnadviseAll();
+        }
+
+        /// <summary>
+        /// Unadvises every listed sink by its cookie and releases the connection point. It runs
+        /// under the same lock as add and remove, and as cleanup that may also run from the
+        /// finalizer it lets no exception escape.
+        /// </summary>
+        private void UnadviseAll()
         {
             bool lockTaken = false;
 

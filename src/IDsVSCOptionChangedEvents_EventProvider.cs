@@ -1653,7 +1653,7 @@ namespace torneTec.Common.xDeskControlsOptions
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.UnadviseAll();
             GC.SuppressFinalize(this);
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Stubs;
 using torneTec.Common.xDeskControlsOptions;
@@ -144,6 +145,24 @@ namespace torneTec.Common.xDeskControlsOptions.Tests
             }
 
             Assert.Empty(m_log);
+        }
+
+        [Fact]
+        public void NoHandlerIsCalledAfterAProviderThatWasNotDisposedIsCollected()
+        {
+            AddToEveryEventOfAProviderThatIsDropped();
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            m_server.ChangeOption("TextColor", 0x123456u);
+
+            Assert.Empty(m_log);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddToEveryEventOfAProviderThatIsDropped()
+        {
+            AddToEveryEvent(CreateEvents());
         }
     }
 }
