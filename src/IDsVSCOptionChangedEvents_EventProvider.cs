@@ -39,26 +39,9 @@ namespace torneTec.Common.xDeskControlsOptions
             // The source is reached through the weak reference, so it has to be alive here. Once
             // it has been collected, Target returns null and the FindConnectionPoint call throws
             // NullReferenceException.
-            Guid eventsIid = new Guid(
-                new byte[] {
-                210, 
-                227, 
-                226, 
-                89, 
-                93, 
-                167, 
-                4, 
-                64, 
-                175, 
-                205, 
-                167, 
-                240, 
-                22, 
-                43, 
-                15, 
-                107});
+            Guid eventsIid = typeof(IDsVSCOptionChangedEvents).GUID;
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             // Init runs only while the connection point is null, and the list is null in that same
             // state, so no listed helper is lost by replacing it.
             m_aEventSinkHelpers = new ArrayList();
