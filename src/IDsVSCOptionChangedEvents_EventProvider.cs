@@ -48,10 +48,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to ShowChoiceListOptionChanged by advising a new sink on the shared
+        /// Subscribes handler to ShowChoiceListOptionChanged by advising a new sink on the shared
         /// connection point, creating that connection point first if no handler exists.
         /// </summary>
-        public void add_OnShowChoiceListOptionChanged(IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler A_1)
+        public void add_OnShowChoiceListOptionChanged(IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -75,7 +75,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 // the only way to end that connection later.
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnShowChoiceListOptionChangedDelegate = A_1;
+                sinkHelper.m_OnShowChoiceListOptionChangedDelegate = handler;
                 // The helper is listed only after Advise has succeeded. If Advise throws, nothing
                 // is recorded and the list still matches the live connections.
                 this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -90,10 +90,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Unsubscribes the first helper whose ShowChoiceListOptionChanged delegate equals A_1. A
+        /// Unsubscribes the first helper whose ShowChoiceListOptionChanged delegate equals handler. A
         /// handler that was never added is ignored.
         /// </summary>
-        public void remove_OnShowChoiceListOptionChanged(IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler A_1)
+        public void remove_OnShowChoiceListOptionChanged(IDsVSCOptionChangedEvents_OnShowChoiceListOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -127,7 +127,7 @@ namespace torneTec.Common.xDeskControlsOptions
                         // target, so a new delegate for the same method still removes. Only the
                         // first match is removed, so a handler added twice needs two removes.
                         if (((null != sinkHelper.m_OnShowChoiceListOptionChangedDelegate) 
-                                    && sinkHelper.m_OnShowChoiceListOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnShowChoiceListOptionChangedDelegate.Equals(handler)))
                         {
                             // The entry leaves the list before Unadvise runs. If Unadvise throws,
                             // the helper is already gone, and a second remove of the same handler
@@ -167,10 +167,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to UseDisplayIdentifierOptionChanged through a new sink helper and its
+        /// Subscribes handler to UseDisplayIdentifierOptionChanged through a new sink helper and its
         /// own Advise cookie.
         /// </summary>
-        public void add_OnUseDisplayIdentifierOptionChanged(IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler A_1)
+        public void add_OnUseDisplayIdentifierOptionChanged(IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -186,7 +186,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnUseDisplayIdentifierOptionChangedDelegate = A_1;
+                sinkHelper.m_OnUseDisplayIdentifierOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -199,10 +199,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first UseDisplayIdentifierOptionChanged helper equal to A_1, and releases the
+        /// Drops the first UseDisplayIdentifierOptionChanged helper equal to handler, and releases the
         /// connection point if it was the last helper of any event.
         /// </summary>
-        public void remove_OnUseDisplayIdentifierOptionChanged(IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler A_1)
+        public void remove_OnUseDisplayIdentifierOptionChanged(IDsVSCOptionChangedEvents_OnUseDisplayIdentifierOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -222,7 +222,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnUseDisplayIdentifierOptionChangedDelegate) 
-                                    && sinkHelper.m_OnUseDisplayIdentifierOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnUseDisplayIdentifierOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -248,10 +248,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to HierarchyViewModeOptionChanged. Each call adds one more connection,
+        /// Subscribes handler to HierarchyViewModeOptionChanged. Each call adds one more connection,
         /// even for a handler already added.
         /// </summary>
-        public void add_OnHierarchyViewModeOptionChanged(IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler A_1)
+        public void add_OnHierarchyViewModeOptionChanged(IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -267,7 +267,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnHierarchyViewModeOptionChangedDelegate = A_1;
+                sinkHelper.m_OnHierarchyViewModeOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -280,10 +280,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first HierarchyViewModeOptionChanged helper equal to A_1, with the same
+        /// Drops the first HierarchyViewModeOptionChanged helper equal to handler, with the same
         /// release rule when no helper remains.
         /// </summary>
-        public void remove_OnHierarchyViewModeOptionChanged(IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler A_1)
+        public void remove_OnHierarchyViewModeOptionChanged(IDsVSCOptionChangedEvents_OnHierarchyViewModeOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -303,7 +303,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnHierarchyViewModeOptionChangedDelegate) 
-                                    && sinkHelper.m_OnHierarchyViewModeOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnHierarchyViewModeOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -329,10 +329,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to DisplayAllVariablesInRootOptionChanged through a new sink helper
+        /// Subscribes handler to DisplayAllVariablesInRootOptionChanged through a new sink helper
         /// advised on the shared connection point.
         /// </summary>
-        public void add_OnDisplayAllVariablesInRootOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler A_1)
+        public void add_OnDisplayAllVariablesInRootOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -348,7 +348,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnDisplayAllVariablesInRootOptionChangedDelegate = A_1;
+                sinkHelper.m_OnDisplayAllVariablesInRootOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -361,10 +361,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first DisplayAllVariablesInRootOptionChanged helper equal to A_1. It does
+        /// Drops the first DisplayAllVariablesInRootOptionChanged helper equal to handler. It does
         /// nothing when the list is null or no helper matches.
         /// </summary>
-        public void remove_OnDisplayAllVariablesInRootOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler A_1)
+        public void remove_OnDisplayAllVariablesInRootOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInRootOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -384,7 +384,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnDisplayAllVariablesInRootOptionChangedDelegate) 
-                                    && sinkHelper.m_OnDisplayAllVariablesInRootOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnDisplayAllVariablesInRootOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -410,10 +410,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to DisplayAllVariablesInBlockGroupOptionChanged through a new sink helper
+        /// Subscribes handler to DisplayAllVariablesInBlockGroupOptionChanged through a new sink helper
         /// and cookie.
         /// </summary>
-        public void add_OnDisplayAllVariablesInBlockGroupOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler A_1)
+        public void add_OnDisplayAllVariablesInBlockGroupOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -429,7 +429,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate = A_1;
+                sinkHelper.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -442,10 +442,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first DisplayAllVariablesInBlockGroupOptionChanged helper equal to A_1, and
+        /// Drops the first DisplayAllVariablesInBlockGroupOptionChanged helper equal to handler, and
         /// releases the connection point only when the list held just that helper.
         /// </summary>
-        public void remove_OnDisplayAllVariablesInBlockGroupOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler A_1)
+        public void remove_OnDisplayAllVariablesInBlockGroupOptionChanged(IDsVSCOptionChangedEvents_OnDisplayAllVariablesInBlockGroupOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -465,7 +465,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate) 
-                                    && sinkHelper.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -491,10 +491,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to EnableAlternateRowColorsOptionChanged, calling Init first when no
+        /// Subscribes handler to EnableAlternateRowColorsOptionChanged, calling Init first when no
         /// handler of any event is subscribed.
         /// </summary>
-        public void add_OnEnableAlternateRowColorsOptionChanged(IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler A_1)
+        public void add_OnEnableAlternateRowColorsOptionChanged(IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -510,7 +510,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnEnableAlternateRowColorsOptionChangedDelegate = A_1;
+                sinkHelper.m_OnEnableAlternateRowColorsOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -523,10 +523,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first EnableAlternateRowColorsOptionChanged helper equal to A_1. Helpers of
+        /// Drops the first EnableAlternateRowColorsOptionChanged helper equal to handler. Helpers of
         /// other events are skipped because this delegate field is null in them.
         /// </summary>
-        public void remove_OnEnableAlternateRowColorsOptionChanged(IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler A_1)
+        public void remove_OnEnableAlternateRowColorsOptionChanged(IDsVSCOptionChangedEvents_OnEnableAlternateRowColorsOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -546,7 +546,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnEnableAlternateRowColorsOptionChangedDelegate) 
-                                    && sinkHelper.m_OnEnableAlternateRowColorsOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnEnableAlternateRowColorsOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -572,10 +572,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to RowColorStandardOptionChanged through a new sink helper advised on the
+        /// Subscribes handler to RowColorStandardOptionChanged through a new sink helper advised on the
         /// shared connection point.
         /// </summary>
-        public void add_OnRowColorStandardOptionChanged(IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler A_1)
+        public void add_OnRowColorStandardOptionChanged(IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -591,7 +591,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnRowColorStandardOptionChangedDelegate = A_1;
+                sinkHelper.m_OnRowColorStandardOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -604,10 +604,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first RowColorStandardOptionChanged helper equal to A_1, with the same
+        /// Drops the first RowColorStandardOptionChanged helper equal to handler, with the same
         /// last-helper release as the other remove methods.
         /// </summary>
-        public void remove_OnRowColorStandardOptionChanged(IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler A_1)
+        public void remove_OnRowColorStandardOptionChanged(IDsVSCOptionChangedEvents_OnRowColorStandardOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -627,7 +627,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnRowColorStandardOptionChangedDelegate) 
-                                    && sinkHelper.m_OnRowColorStandardOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnRowColorStandardOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -653,9 +653,9 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to RowColorAlternateOptionChanged through a new sink helper and cookie.
+        /// Subscribes handler to RowColorAlternateOptionChanged through a new sink helper and cookie.
         /// </summary>
-        public void add_OnRowColorAlternateOptionChanged(IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler A_1)
+        public void add_OnRowColorAlternateOptionChanged(IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -671,7 +671,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnRowColorAlternateOptionChangedDelegate = A_1;
+                sinkHelper.m_OnRowColorAlternateOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -684,10 +684,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first RowColorAlternateOptionChanged helper equal to A_1. Remaining helpers of
+        /// Drops the first RowColorAlternateOptionChanged helper equal to handler. Remaining helpers of
         /// any event keep the connection point alive.
         /// </summary>
-        public void remove_OnRowColorAlternateOptionChanged(IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler A_1)
+        public void remove_OnRowColorAlternateOptionChanged(IDsVSCOptionChangedEvents_OnRowColorAlternateOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -707,7 +707,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnRowColorAlternateOptionChangedDelegate) 
-                                    && sinkHelper.m_OnRowColorAlternateOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnRowColorAlternateOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -733,10 +733,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to EnableDoubleBufferingOptionChanged through a new sink helper advised
+        /// Subscribes handler to EnableDoubleBufferingOptionChanged through a new sink helper advised
         /// on the shared connection point.
         /// </summary>
-        public void add_OnEnableDoubleBufferingOptionChanged(IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler A_1)
+        public void add_OnEnableDoubleBufferingOptionChanged(IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -752,7 +752,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnEnableDoubleBufferingOptionChangedDelegate = A_1;
+                sinkHelper.m_OnEnableDoubleBufferingOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -765,10 +765,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first EnableDoubleBufferingOptionChanged helper equal to A_1, and releases the
+        /// Drops the first EnableDoubleBufferingOptionChanged helper equal to handler, and releases the
         /// connection point if it was the last helper.
         /// </summary>
-        public void remove_OnEnableDoubleBufferingOptionChanged(IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler A_1)
+        public void remove_OnEnableDoubleBufferingOptionChanged(IDsVSCOptionChangedEvents_OnEnableDoubleBufferingOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -788,7 +788,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnEnableDoubleBufferingOptionChangedDelegate) 
-                                    && sinkHelper.m_OnEnableDoubleBufferingOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnEnableDoubleBufferingOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -814,10 +814,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to VariableCheckHandlingOptionChanged, calling Init first when nothing is
+        /// Subscribes handler to VariableCheckHandlingOptionChanged, calling Init first when nothing is
         /// subscribed.
         /// </summary>
-        public void add_OnVariableCheckHandlingOptionChanged(IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler A_1)
+        public void add_OnVariableCheckHandlingOptionChanged(IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -833,7 +833,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnVariableCheckHandlingOptionChangedDelegate = A_1;
+                sinkHelper.m_OnVariableCheckHandlingOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -846,10 +846,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first VariableCheckHandlingOptionChanged helper equal to A_1. It does nothing
+        /// Drops the first VariableCheckHandlingOptionChanged helper equal to handler. It does nothing
         /// when the list is null or no helper matches.
         /// </summary>
-        public void remove_OnVariableCheckHandlingOptionChanged(IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler A_1)
+        public void remove_OnVariableCheckHandlingOptionChanged(IDsVSCOptionChangedEvents_OnVariableCheckHandlingOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -869,7 +869,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnVariableCheckHandlingOptionChangedDelegate) 
-                                    && sinkHelper.m_OnVariableCheckHandlingOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnVariableCheckHandlingOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -895,9 +895,9 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to BlockGroupSortOrderOptionChanged through a new sink helper and cookie.
+        /// Subscribes handler to BlockGroupSortOrderOptionChanged through a new sink helper and cookie.
         /// </summary>
-        public void add_OnBlockGroupSortOrderOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler A_1)
+        public void add_OnBlockGroupSortOrderOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -913,7 +913,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnBlockGroupSortOrderOptionChangedDelegate = A_1;
+                sinkHelper.m_OnBlockGroupSortOrderOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -926,10 +926,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first BlockGroupSortOrderOptionChanged helper equal to A_1, with the same
+        /// Drops the first BlockGroupSortOrderOptionChanged helper equal to handler, with the same
         /// last-helper release rule.
         /// </summary>
-        public void remove_OnBlockGroupSortOrderOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler A_1)
+        public void remove_OnBlockGroupSortOrderOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupSortOrderOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -949,7 +949,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnBlockGroupSortOrderOptionChangedDelegate) 
-                                    && sinkHelper.m_OnBlockGroupSortOrderOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnBlockGroupSortOrderOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -975,10 +975,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to VariableHighlightingOptionChanged through a new sink helper advised on
+        /// Subscribes handler to VariableHighlightingOptionChanged through a new sink helper advised on
         /// the shared connection point.
         /// </summary>
-        public void add_OnVariableHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler A_1)
+        public void add_OnVariableHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -994,7 +994,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnVariableHighlightingOptionChangedDelegate = A_1;
+                sinkHelper.m_OnVariableHighlightingOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1007,10 +1007,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first VariableHighlightingOptionChanged helper equal to A_1. A handler added
+        /// Drops the first VariableHighlightingOptionChanged helper equal to handler. A handler added
         /// twice needs two calls.
         /// </summary>
-        public void remove_OnVariableHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler A_1)
+        public void remove_OnVariableHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnVariableHighlightingOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1030,7 +1030,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnVariableHighlightingOptionChangedDelegate) 
-                                    && sinkHelper.m_OnVariableHighlightingOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnVariableHighlightingOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1056,10 +1056,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to BlockGroupHighlightingOptionChanged through a new sink helper and
+        /// Subscribes handler to BlockGroupHighlightingOptionChanged through a new sink helper and
         /// cookie.
         /// </summary>
-        public void add_OnBlockGroupHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler A_1)
+        public void add_OnBlockGroupHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1075,7 +1075,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnBlockGroupHighlightingOptionChangedDelegate = A_1;
+                sinkHelper.m_OnBlockGroupHighlightingOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1088,10 +1088,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first BlockGroupHighlightingOptionChanged helper equal to A_1, and releases
+        /// Drops the first BlockGroupHighlightingOptionChanged helper equal to handler, and releases
         /// the connection point when no helper of any event remains.
         /// </summary>
-        public void remove_OnBlockGroupHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler A_1)
+        public void remove_OnBlockGroupHighlightingOptionChanged(IDsVSCOptionChangedEvents_OnBlockGroupHighlightingOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1111,7 +1111,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnBlockGroupHighlightingOptionChangedDelegate) 
-                                    && sinkHelper.m_OnBlockGroupHighlightingOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnBlockGroupHighlightingOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1137,10 +1137,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to EnableCheckBoxesOptionChanged, calling Init first when nothing is
+        /// Subscribes handler to EnableCheckBoxesOptionChanged, calling Init first when nothing is
         /// subscribed.
         /// </summary>
-        public void add_OnEnableCheckBoxesOptionChanged(IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler A_1)
+        public void add_OnEnableCheckBoxesOptionChanged(IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1156,7 +1156,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnEnableCheckBoxesOptionChangedDelegate = A_1;
+                sinkHelper.m_OnEnableCheckBoxesOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1169,10 +1169,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first EnableCheckBoxesOptionChanged helper equal to A_1, with the same release
+        /// Drops the first EnableCheckBoxesOptionChanged helper equal to handler, with the same release
         /// rule as the other remove methods.
         /// </summary>
-        public void remove_OnEnableCheckBoxesOptionChanged(IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler A_1)
+        public void remove_OnEnableCheckBoxesOptionChanged(IDsVSCOptionChangedEvents_OnEnableCheckBoxesOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1192,7 +1192,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnEnableCheckBoxesOptionChangedDelegate) 
-                                    && sinkHelper.m_OnEnableCheckBoxesOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnEnableCheckBoxesOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1218,10 +1218,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to TextColorOptionChanged through a new sink helper advised on the shared
+        /// Subscribes handler to TextColorOptionChanged through a new sink helper advised on the shared
         /// connection point.
         /// </summary>
-        public void add_OnTextColorOptionChanged(IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler A_1)
+        public void add_OnTextColorOptionChanged(IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1237,7 +1237,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnTextColorOptionChangedDelegate = A_1;
+                sinkHelper.m_OnTextColorOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1250,10 +1250,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first TextColorOptionChanged helper equal to A_1. Helpers of other events are
+        /// Drops the first TextColorOptionChanged helper equal to handler. Helpers of other events are
         /// left in place.
         /// </summary>
-        public void remove_OnTextColorOptionChanged(IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler A_1)
+        public void remove_OnTextColorOptionChanged(IDsVSCOptionChangedEvents_OnTextColorOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1273,7 +1273,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnTextColorOptionChangedDelegate) 
-                                    && sinkHelper.m_OnTextColorOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnTextColorOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1299,9 +1299,9 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to FilterTextColorOptionChanged through a new sink helper and cookie.
+        /// Subscribes handler to FilterTextColorOptionChanged through a new sink helper and cookie.
         /// </summary>
-        public void add_OnFilterTextColorOptionChanged(IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler A_1)
+        public void add_OnFilterTextColorOptionChanged(IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1317,7 +1317,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnFilterTextColorOptionChangedDelegate = A_1;
+                sinkHelper.m_OnFilterTextColorOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1330,10 +1330,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first FilterTextColorOptionChanged helper equal to A_1, and releases the
+        /// Drops the first FilterTextColorOptionChanged helper equal to handler, and releases the
         /// connection point if it was the last helper.
         /// </summary>
-        public void remove_OnFilterTextColorOptionChanged(IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler A_1)
+        public void remove_OnFilterTextColorOptionChanged(IDsVSCOptionChangedEvents_OnFilterTextColorOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1353,7 +1353,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnFilterTextColorOptionChangedDelegate) 
-                                    && sinkHelper.m_OnFilterTextColorOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnFilterTextColorOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1379,10 +1379,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to MultiSelectionOptionChanged through a new sink helper advised on the
+        /// Subscribes handler to MultiSelectionOptionChanged through a new sink helper advised on the
         /// shared connection point.
         /// </summary>
-        public void add_OnMultiSelectionOptionChanged(IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler A_1)
+        public void add_OnMultiSelectionOptionChanged(IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1398,7 +1398,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnMultiSelectionOptionChangedDelegate = A_1;
+                sinkHelper.m_OnMultiSelectionOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1411,10 +1411,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first MultiSelectionOptionChanged helper equal to A_1. It does nothing when
+        /// Drops the first MultiSelectionOptionChanged helper equal to handler. It does nothing when
         /// the list is null or no helper matches.
         /// </summary>
-        public void remove_OnMultiSelectionOptionChanged(IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler A_1)
+        public void remove_OnMultiSelectionOptionChanged(IDsVSCOptionChangedEvents_OnMultiSelectionOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1434,7 +1434,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnMultiSelectionOptionChangedDelegate) 
-                                    && sinkHelper.m_OnMultiSelectionOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnMultiSelectionOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1460,10 +1460,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to EnableConnectionStateColumnOptionChanged, calling Init first when
+        /// Subscribes handler to EnableConnectionStateColumnOptionChanged, calling Init first when
         /// nothing is subscribed.
         /// </summary>
-        public void add_OnEnableConnectionStateColumnOptionChanged(IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler A_1)
+        public void add_OnEnableConnectionStateColumnOptionChanged(IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1479,7 +1479,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnEnableConnectionStateColumnOptionChangedDelegate = A_1;
+                sinkHelper.m_OnEnableConnectionStateColumnOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1492,10 +1492,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first EnableConnectionStateColumnOptionChanged helper equal to A_1, with the
+        /// Drops the first EnableConnectionStateColumnOptionChanged helper equal to handler, with the
         /// same last-helper release rule.
         /// </summary>
-        public void remove_OnEnableConnectionStateColumnOptionChanged(IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler A_1)
+        public void remove_OnEnableConnectionStateColumnOptionChanged(IDsVSCOptionChangedEvents_OnEnableConnectionStateColumnOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1515,7 +1515,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnEnableConnectionStateColumnOptionChangedDelegate) 
-                                    && sinkHelper.m_OnEnableConnectionStateColumnOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnEnableConnectionStateColumnOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1541,9 +1541,9 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Subscribes A_1 to CaseSensitiveSearchOptionChanged through a new sink helper and cookie.
+        /// Subscribes handler to CaseSensitiveSearchOptionChanged through a new sink helper and cookie.
         /// </summary>
-        public void add_OnCaseSensitiveSearchOptionChanged(IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler A_1)
+        public void add_OnCaseSensitiveSearchOptionChanged(IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler handler)
         {
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper;
             int cookie = 0;
@@ -1559,7 +1559,7 @@ namespace torneTec.Common.xDeskControlsOptions
                 sinkHelper = new IDsVSCOptionChangedEvents_SinkHelper();
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnCaseSensitiveSearchOptionChangedDelegate = A_1;
+                sinkHelper.m_OnCaseSensitiveSearchOptionChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -1572,10 +1572,10 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// Drops the first CaseSensitiveSearchOptionChanged helper equal to A_1, and releases the
+        /// Drops the first CaseSensitiveSearchOptionChanged helper equal to handler, and releases the
         /// connection point when no helper of any event remains.
         /// </summary>
-        public void remove_OnCaseSensitiveSearchOptionChanged(IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler A_1)
+        public void remove_OnCaseSensitiveSearchOptionChanged(IDsVSCOptionChangedEvents_OnCaseSensitiveSearchOptionChangedEventHandler handler)
         {
             int count = 0;
             IDsVSCOptionChangedEvents_SinkHelper sinkHelper = null;
@@ -1595,7 +1595,7 @@ namespace torneTec.Common.xDeskControlsOptions
                     {
                         sinkHelper = ((IDsVSCOptionChangedEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((null != sinkHelper.m_OnCaseSensitiveSearchOptionChangedDelegate) 
-                                    && sinkHelper.m_OnCaseSensitiveSearchOptionChangedDelegate.Equals(A_1)))
+                                    && sinkHelper.m_OnCaseSensitiveSearchOptionChangedDelegate.Equals(handler)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1621,13 +1621,13 @@ namespace torneTec.Common.xDeskControlsOptions
         }
 
         /// <summary>
-        /// A_1 must implement IConnectionPointContainer; otherwise the cast throws
+        /// The source must implement IConnectionPointContainer; otherwise the cast throws
         /// InvalidCastException here, at construction, rather than at the first add. No connection
         /// is made until a handler is added.
         /// </summary>
-        public IDsVSCOptionChangedEvents_EventProvider(object A_1)
+        public IDsVSCOptionChangedEvents_EventProvider(object source)
         {
-            this.m_wkConnectionPointContainer = new WeakReference(((IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new WeakReference(((IConnectionPointContainer)(source)), false);
         }
 
         /// <summary>
