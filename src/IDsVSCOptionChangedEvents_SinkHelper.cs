@@ -70,7 +70,7 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Every callback takes two values of the same type and hands them to the handler unchanged
         /// and in the same order; this class never reads or compares them.
         /// </summary>
-        public void OnShowChoiceListOptionChanged(bool A_1, bool A_2)
+        public void OnShowChoiceListOptionChanged(bool bOldValue, bool bNewValue)
         {
             // The null check keeps an unassigned handler from raising a NullReferenceException
             // back across the COM boundary to the component that fired the event.
@@ -78,52 +78,52 @@ namespace torneTec.Common.xDeskControlsOptions
             {
                 // Any exception the handler throws is not caught here, so it propagates out of
                 // this callback to the COM caller.
-                this.m_OnShowChoiceListOptionChangedDelegate(A_1, A_2);
+                this.m_OnShowChoiceListOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnUseDisplayIdentifierOptionChanged(bool A_1, bool A_2)
+        public void OnUseDisplayIdentifierOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnUseDisplayIdentifierOptionChangedDelegate != null)
             {
-                this.m_OnUseDisplayIdentifierOptionChangedDelegate(A_1, A_2);
+                this.m_OnUseDisplayIdentifierOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnHierarchyViewModeOptionChanged(bool A_1, bool A_2)
+        public void OnHierarchyViewModeOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnHierarchyViewModeOptionChangedDelegate != null)
             {
-                this.m_OnHierarchyViewModeOptionChangedDelegate(A_1, A_2);
+                this.m_OnHierarchyViewModeOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnDisplayAllVariablesInRootOptionChanged(bool A_1, bool A_2)
+        public void OnDisplayAllVariablesInRootOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnDisplayAllVariablesInRootOptionChangedDelegate != null)
             {
-                this.m_OnDisplayAllVariablesInRootOptionChangedDelegate(A_1, A_2);
+                this.m_OnDisplayAllVariablesInRootOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnDisplayAllVariablesInBlockGroupOptionChanged(bool A_1, bool A_2)
+        public void OnDisplayAllVariablesInBlockGroupOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate != null)
             {
-                this.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate(A_1, A_2);
+                this.m_OnDisplayAllVariablesInBlockGroupOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnEnableAlternateRowColorsOptionChanged(bool A_1, bool A_2)
+        public void OnEnableAlternateRowColorsOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnEnableAlternateRowColorsOptionChangedDelegate != null)
             {
-                this.m_OnEnableAlternateRowColorsOptionChangedDelegate(A_1, A_2);
+                this.m_OnEnableAlternateRowColorsOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
@@ -132,29 +132,29 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Colour values arrive as unsigned 32-bit integers and are forwarded without conversion;
         /// any mapping to a managed colour type is left to the handler.
         /// </summary>
-        public void OnRowColorStandardOptionChanged(uint A_1, uint A_2)
+        public void OnRowColorStandardOptionChanged(uint dwOldValue, uint dwNewValue)
         {
             if (this.m_OnRowColorStandardOptionChangedDelegate != null)
             {
-                this.m_OnRowColorStandardOptionChangedDelegate(A_1, A_2);
+                this.m_OnRowColorStandardOptionChangedDelegate(dwOldValue, dwNewValue);
                 return;
             }
         }
 
-        public void OnRowColorAlternateOptionChanged(uint A_1, uint A_2)
+        public void OnRowColorAlternateOptionChanged(uint dwOldValue, uint dwNewValue)
         {
             if (this.m_OnRowColorAlternateOptionChangedDelegate != null)
             {
-                this.m_OnRowColorAlternateOptionChangedDelegate(A_1, A_2);
+                this.m_OnRowColorAlternateOptionChangedDelegate(dwOldValue, dwNewValue);
                 return;
             }
         }
 
-        public void OnEnableDoubleBufferingOptionChanged(bool A_1, bool A_2)
+        public void OnEnableDoubleBufferingOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnEnableDoubleBufferingOptionChangedDelegate != null)
             {
-                this.m_OnEnableDoubleBufferingOptionChangedDelegate(A_1, A_2);
+                this.m_OnEnableDoubleBufferingOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
@@ -164,11 +164,11 @@ namespace torneTec.Common.xDeskControlsOptions
         /// them, with no range check, so a handler may receive a value outside the declared
         /// members.
         /// </summary>
-        public void OnVariableCheckHandlingOptionChanged(DSxDeskCheckBehaviour A_1, DSxDeskCheckBehaviour A_2)
+        public void OnVariableCheckHandlingOptionChanged(DSxDeskCheckBehaviour oldValue, DSxDeskCheckBehaviour newValue)
         {
             if (this.m_OnVariableCheckHandlingOptionChangedDelegate != null)
             {
-                this.m_OnVariableCheckHandlingOptionChangedDelegate(A_1, A_2);
+                this.m_OnVariableCheckHandlingOptionChangedDelegate(oldValue, newValue);
                 return;
             }
         }
@@ -177,11 +177,11 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Sort order values are forwarded as DSxDeskBlockGroupSortOrder without validation, in the
         /// same way as the check behaviour values.
         /// </summary>
-        public void OnBlockGroupSortOrderOptionChanged(DSxDeskBlockGroupSortOrder A_1, DSxDeskBlockGroupSortOrder A_2)
+        public void OnBlockGroupSortOrderOptionChanged(DSxDeskBlockGroupSortOrder oldValue, DSxDeskBlockGroupSortOrder newValue)
         {
             if (this.m_OnBlockGroupSortOrderOptionChangedDelegate != null)
             {
-                this.m_OnBlockGroupSortOrderOptionChangedDelegate(A_1, A_2);
+                this.m_OnBlockGroupSortOrderOptionChangedDelegate(oldValue, newValue);
                 return;
             }
         }
@@ -190,11 +190,11 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Highlighting arrives as plain int values, not an enum, so this class gives them no
         /// meaning and checks no range.
         /// </summary>
-        public void OnVariableHighlightingOptionChanged(int A_1, int A_2)
+        public void OnVariableHighlightingOptionChanged(int lOldValue, int lNewValue)
         {
             if (this.m_OnVariableHighlightingOptionChangedDelegate != null)
             {
-                this.m_OnVariableHighlightingOptionChangedDelegate(A_1, A_2);
+                this.m_OnVariableHighlightingOptionChangedDelegate(lOldValue, lNewValue);
                 return;
             }
         }
@@ -203,56 +203,56 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Same int forwarding as variable highlighting, kept on a separate delegate so the two
         /// settings can be handled independently.
         /// </summary>
-        public void OnBlockGroupHighlightingOptionChanged(int A_1, int A_2)
+        public void OnBlockGroupHighlightingOptionChanged(int lOldValue, int lNewValue)
         {
             if (this.m_OnBlockGroupHighlightingOptionChangedDelegate != null)
             {
-                this.m_OnBlockGroupHighlightingOptionChangedDelegate(A_1, A_2);
+                this.m_OnBlockGroupHighlightingOptionChangedDelegate(lOldValue, lNewValue);
                 return;
             }
         }
 
-        public void OnEnableCheckBoxesOptionChanged(bool A_1, bool A_2)
+        public void OnEnableCheckBoxesOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnEnableCheckBoxesOptionChangedDelegate != null)
             {
-                this.m_OnEnableCheckBoxesOptionChangedDelegate(A_1, A_2);
+                this.m_OnEnableCheckBoxesOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnTextColorOptionChanged(uint A_1, uint A_2)
+        public void OnTextColorOptionChanged(uint dwOldValue, uint dwNewValue)
         {
             if (this.m_OnTextColorOptionChangedDelegate != null)
             {
-                this.m_OnTextColorOptionChangedDelegate(A_1, A_2);
+                this.m_OnTextColorOptionChangedDelegate(dwOldValue, dwNewValue);
                 return;
             }
         }
 
-        public void OnFilterTextColorOptionChanged(uint A_1, uint A_2)
+        public void OnFilterTextColorOptionChanged(uint dwOldValue, uint dwNewValue)
         {
             if (this.m_OnFilterTextColorOptionChangedDelegate != null)
             {
-                this.m_OnFilterTextColorOptionChangedDelegate(A_1, A_2);
+                this.m_OnFilterTextColorOptionChangedDelegate(dwOldValue, dwNewValue);
                 return;
             }
         }
 
-        public void OnMultiSelectionOptionChanged(bool A_1, bool A_2)
+        public void OnMultiSelectionOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnMultiSelectionOptionChangedDelegate != null)
             {
-                this.m_OnMultiSelectionOptionChangedDelegate(A_1, A_2);
+                this.m_OnMultiSelectionOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
 
-        public void OnEnableConnectionStateColumnOptionChanged(bool A_1, bool A_2)
+        public void OnEnableConnectionStateColumnOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnEnableConnectionStateColumnOptionChangedDelegate != null)
             {
-                this.m_OnEnableConnectionStateColumnOptionChangedDelegate(A_1, A_2);
+                this.m_OnEnableConnectionStateColumnOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
@@ -261,11 +261,11 @@ namespace torneTec.Common.xDeskControlsOptions
         /// Like every callback here, this returns void, so the handler has no way to report a
         /// result back to the component.
         /// </summary>
-        public void OnCaseSensitiveSearchOptionChanged(bool A_1, bool A_2)
+        public void OnCaseSensitiveSearchOptionChanged(bool bOldValue, bool bNewValue)
         {
             if (this.m_OnCaseSensitiveSearchOptionChangedDelegate != null)
             {
-                this.m_OnCaseSensitiveSearchOptionChangedDelegate(A_1, A_2);
+                this.m_OnCaseSensitiveSearchOptionChangedDelegate(bOldValue, bNewValue);
                 return;
             }
         }
